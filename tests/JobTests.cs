@@ -28,7 +28,7 @@ namespace ELDELIO.Tests
         {
             IU8SDK sdk = DispatchProxy.Create<IU8SDK, RecordingChannel>();
             job(sdk);
-            Assert.Equal(calls, ((RecordingChannel)(object)sdk).Calls);
+            Assert.Equal(calls, ((RecordingChannel)sdk).Calls);
         }
 
         [Fact]
